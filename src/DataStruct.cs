@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Syncfusion.Data;
 using System.ComponentModel;
 using System.Collections;
-using Syncfusion.Data.Extensions;
 
 namespace Test.Views
 {
@@ -142,8 +141,8 @@ namespace Test.Views
             {
                 A_ = value;
                 // A change to A alters every computed column, since D through K all derive from A,
-                // so each is re-raised for the grid; B and C notify only themselves even though D
-                // and later columns also depend on them.
+                // so each is re-raised for the grid; B and C re-raise the columns that derive from
+                // them in the same way.
                 MultiPropertyChanged("A", "D", "E", "F", "G", "H", "I", "J", "K");
                 // Forwards the change so a grid bound to the DataStruct1 row refreshes too;
                 // skipped while no DataStruct1 row with the same Date has been linked.
@@ -161,7 +160,7 @@ namespace Test.Views
             set
             {
                 B_ = value;
-                OnPropertyChanged("B");
+                MultiPropertyChanged("B", "D", "F", "G", "H", "I", "J", "K");
                 if (Table1 != null)
                     Table1.OnPropertyChanged("B");
             }
@@ -176,7 +175,7 @@ namespace Test.Views
             set
             {
                 C_ = value;
-                OnPropertyChanged("C");
+                MultiPropertyChanged("C", "E", "F", "G", "H", "I", "J", "K");
                 if (Table1 != null)
                     Table1.OnPropertyChanged("C");
             }
