@@ -125,13 +125,11 @@ namespace Tests
             var raised = Raised(row);
 
             row.B = 5;
-            Assert.Contains("D", raised);
-            Assert.Contains("K", raised);
+            Assert.Equal(new[] { "B", "D", "F", "G", "H", "I", "J", "K" }, raised);
 
             raised.Clear();
             row.C = 5;
-            Assert.Contains("E", raised);
-            Assert.Contains("K", raised);
+            Assert.Equal(new[] { "C", "E", "F", "G", "H", "I", "J", "K" }, raised);
         }
         #endregion
 
