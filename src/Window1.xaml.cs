@@ -27,11 +27,6 @@ namespace Test.Views
             }
         }
 
-        /// <summary>
-        /// From AS onward a column's backing field is spelled one step later than the column. AS is
-        /// stored in at, AZ in ba, BX in bz, BY in ca and CA in cc. When adding or renaming a
-        /// column, edit the property pair, not the field name alone.
-        /// </summary>
         private DateTime date;
         /// <summary>
         /// A null reading means the row has no value for that column. It is distinct from a reading
@@ -81,10 +76,7 @@ namespace Test.Views
         private double? ap;
         private double? aq;
         private double? ar;
-        /// <summary>
-        /// The field sequence skips "as" here because it is a C# keyword. Every later field holds
-        /// the column named just before it.
-        /// </summary>
+        private double? @as;
         private double? at;
         private double? au;
         private double? av;
@@ -116,10 +108,7 @@ namespace Test.Views
         private double? bv;
         private double? bw;
         private double? bx;
-        /// <summary>
-        /// The field sequence also skips "by" here, so each field from this point on sits two steps
-        /// past its column.
-        /// </summary>
+        private double? by;
         private double? bz;
         private double? ca;
         private double? cb;
@@ -147,8 +136,6 @@ namespace Test.Views
         private double? cx;
         private double? cy;
         private double? cz;
-        private double? da;
-        private double? db;
         private string xx;
 
         /// <summary>
@@ -159,7 +146,7 @@ namespace Test.Views
         public DateTime Date { get { return date; } set { date = value; } }    
 
         /// <summary>
-        /// Columns A to Z each map straight to the same-letter field in lower case.
+        /// Each column maps straight to the field of the same name in lower case.
         /// </summary>
         public double? A { get { return a; } set { a = value; } }
         public double? B { get { return b; } set { b = value; } }
@@ -210,77 +197,67 @@ namespace Test.Views
         public double? AP { get { return ap; } set { ap = value; } }
         public double? AQ { get { return aq; } set { aq = value; } }
         public double? AR { get { return ar; } set { ar = value; } }
-        /// <summary>
-        /// AS reads and writes the field at, and AT reads and writes au. Renaming either field by
-        /// its column would swap stored values.
-        /// </summary>
-        public double? AS { get { return at; } set { at = value; } }
-        public double? AT { get { return au; } set { au = value; } }
-        public double? AU { get { return av; } set { av = value; } }
-        public double? AV { get { return aw; } set { aw = value; } }
-        public double? AW { get { return ax; } set { ax = value; } }
-        public double? AX { get { return ay; } set { ay = value; } }
-        public double? AY { get { return az; } set { az = value; } }
-        public double? AZ { get { return ba; } set { ba = value; } }
-        public double? BA { get { return bb; } set { bb = value; } }
-        public double? BB { get { return bc; } set { bc = value; } }
-        public double? BC { get { return bd; } set { bd = value; } }
-        public double? BD { get { return be; } set { be = value; } }
-        public double? BE { get { return bf; } set { bf = value; } }
-        public double? BF { get { return bg; } set { bg = value; } }
-        public double? BG { get { return bh; } set { bh = value; } }
-        public double? BH { get { return bi; } set { bi = value; } }
-        public double? BI { get { return bj; } set { bj = value; } }
-        public double? BJ { get { return bk; } set { bk = value; } }
-        public double? BK { get { return bl; } set { bl = value; } }
-        public double? BL { get { return bm; } set { bm = value; } }
-        public double? BM { get { return bn; } set { bn = value; } }
-        public double? BN { get { return bo; } set { bo = value; } }
-        public double? BO { get { return bp; } set { bp = value; } }
-        public double? BP { get { return bq; } set { bq = value; } }
-        public double? BQ { get { return br; } set { br = value; } }
-        public double? BR { get { return bs; } set { bs = value; } }
-        public double? BS { get { return bt; } set { bt = value; } }
-        public double? BT { get { return bu; } set { bu = value; } }
-        public double? BU { get { return bv; } set { bv = value; } }
-        public double? BV { get { return bw; } set { bw = value; } }
-        public double? BW { get { return bx; } set { bx = value; } }
-        /// <summary>
-        /// BX through BZ use the fields bz, ca and cb, two steps ahead, because of both skips.
-        /// </summary>
-        public double? BX { get { return bz; } set { bz = value; } }
-        public double? BY { get { return ca; } set { ca = value; } }
-        public double? BZ { get { return cb; } set { cb = value; } }
+        public double? AS { get { return @as; } set { @as = value; } }
+        public double? AT { get { return at; } set { at = value; } }
+        public double? AU { get { return au; } set { au = value; } }
+        public double? AV { get { return av; } set { av = value; } }
+        public double? AW { get { return aw; } set { aw = value; } }
+        public double? AX { get { return ax; } set { ax = value; } }
+        public double? AY { get { return ay; } set { ay = value; } }
+        public double? AZ { get { return az; } set { az = value; } }
+        public double? BA { get { return ba; } set { ba = value; } }
+        public double? BB { get { return bb; } set { bb = value; } }
+        public double? BC { get { return bc; } set { bc = value; } }
+        public double? BD { get { return bd; } set { bd = value; } }
+        public double? BE { get { return be; } set { be = value; } }
+        public double? BF { get { return bf; } set { bf = value; } }
+        public double? BG { get { return bg; } set { bg = value; } }
+        public double? BH { get { return bh; } set { bh = value; } }
+        public double? BI { get { return bi; } set { bi = value; } }
+        public double? BJ { get { return bj; } set { bj = value; } }
+        public double? BK { get { return bk; } set { bk = value; } }
+        public double? BL { get { return bl; } set { bl = value; } }
+        public double? BM { get { return bm; } set { bm = value; } }
+        public double? BN { get { return bn; } set { bn = value; } }
+        public double? BO { get { return bo; } set { bo = value; } }
+        public double? BP { get { return bp; } set { bp = value; } }
+        public double? BQ { get { return bq; } set { bq = value; } }
+        public double? BR { get { return br; } set { br = value; } }
+        public double? BS { get { return bs; } set { bs = value; } }
+        public double? BT { get { return bt; } set { bt = value; } }
+        public double? BU { get { return bu; } set { bu = value; } }
+        public double? BV { get { return bv; } set { bv = value; } }
+        public double? BW { get { return bw; } set { bw = value; } }
+        public double? BX { get { return bx; } set { bx = value; } }
+        public double? BY { get { return by; } set { by = value; } }
+        public double? BZ { get { return bz; } set { bz = value; } }
 
-        /// <summary>
-        /// CA to CZ use the fields cc to db. For example, CZ is stored in db.
-        /// </summary>
-        public double? CA { get { return cc; } set { cc = value; } }
-        public double? CB { get { return cd; } set { cd = value; } }
-        public double? CC { get { return ce; } set { ce = value; } }
-        public double? CD { get { return cf; } set { cf = value; } }
-        public double? CE { get { return cg; } set { cg = value; } }
-        public double? CF { get { return ch; } set { ch = value; } }
-        public double? CG { get { return ci; } set { ci = value; } }
-        public double? CH { get { return cj; } set { cj = value; } }
-        public double? CI { get { return ck; } set { ck = value; } }
-        public double? CJ { get { return cl; } set { cl = value; } }
-        public double? CK { get { return cm; } set { cm = value; } }
-        public double? CL { get { return cn; } set { cn = value; } }
-        public double? CM { get { return co; } set { co = value; } }
-        public double? CN { get { return cp; } set { cp = value; } }
-        public double? CO { get { return cq; } set { cq = value; } }
-        public double? CP { get { return cr; } set { cr = value; } }
-        public double? CQ { get { return cs; } set { cs = value; } }
-        public double? CR { get { return ct; } set { ct = value; } }
-        public double? CS { get { return cu; } set { cu = value; } }
-        public double? CT { get { return cv; } set { cv = value; } }
-        public double? CU { get { return cw; } set { cw = value; } }
-        public double? CV { get { return cx; } set { cx = value; } }
-        public double? CW { get { return cy; } set { cy = value; } }
-        public double? CX { get { return cz; } set { cz = value; } }
-        public double? CY { get { return da; } set { da = value; } }
-        public double? CZ { get { return db; } set { db = value; } }
+        public double? CA { get { return ca; } set { ca = value; } }
+        public double? CB { get { return cb; } set { cb = value; } }
+        public double? CC { get { return cc; } set { cc = value; } }
+        public double? CD { get { return cd; } set { cd = value; } }
+        public double? CE { get { return ce; } set { ce = value; } }
+        public double? CF { get { return cf; } set { cf = value; } }
+        public double? CG { get { return cg; } set { cg = value; } }
+        public double? CH { get { return ch; } set { ch = value; } }
+        public double? CI { get { return ci; } set { ci = value; } }
+        public double? CJ { get { return cj; } set { cj = value; } }
+        public double? CK { get { return ck; } set { ck = value; } }
+        public double? CL { get { return cl; } set { cl = value; } }
+        public double? CM { get { return cm; } set { cm = value; } }
+        public double? CN { get { return cn; } set { cn = value; } }
+        public double? CO { get { return co; } set { co = value; } }
+        public double? CP { get { return cp; } set { cp = value; } }
+        public double? CQ { get { return cq; } set { cq = value; } }
+        public double? CR { get { return cr; } set { cr = value; } }
+        public double? CS { get { return cs; } set { cs = value; } }
+        public double? CT { get { return ct; } set { ct = value; } }
+        public double? CU { get { return cu; } set { cu = value; } }
+        public double? CV { get { return cv; } set { cv = value; } }
+        public double? CW { get { return cw; } set { cw = value; } }
+        public double? CX { get { return cx; } set { cx = value; } }
+        public double? CY { get { return cy; } set { cy = value; } }
+        public double? CZ { get { return cz; } set { cz = value; } }
 
 
         /// <summary>
